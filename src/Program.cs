@@ -52,6 +52,11 @@ namespace vallavo
             // a number outside that still parses and is passed on as an undefined value.
             notifyicon.BalloonTipIcon = (ToolTipIcon)Enum.Parse(typeof(ToolTipIcon), type.ToString());
             notifyicon.ShowBalloonTip(time);
+            //气泡超时关闭或被点击后结束消息循环并释放图标
+            notifyicon.BalloonTipClosed += (s, e) => Application.Exit();
+            notifyicon.BalloonTipClicked += (s, e) => Application.Exit();
+            Application.Run();
+            notifyicon.Dispose();
         }
 
 
